@@ -19,7 +19,7 @@ namespace tordatec
 			Console.WriteLine ("Revisa si esta corriendo... si ya lo esta no lo ejecuta");			
 			sarvmonopasos.clsParametrosComputadora pc = sarvmonopasos.clsParametrosComputadora.Get();
 			if (pc == null) {
-				sarvmonopasos.clsParametrosComputadora.Set();
+				pc = sarvmonopasos.clsParametrosComputadora.Set();
 			}
 			if (pc == null){
 				Console.WriteLine ("No puedo ejecutar el proceso sin los parametros generales");
@@ -36,7 +36,7 @@ namespace tordatec
 				strParametros = strParametros.Trim();
 			}else{
 				Console.WriteLine ("Que paso desea ejecutar?");
-				strPasoOriginal = Console.ReadLine();
+				strParametros = strPasoOriginal = Console.ReadLine();
 			}
 			Thread.Sleep(2000);
 			Console.WriteLine ("Creamos ahora la lista de directorios...");
@@ -64,9 +64,8 @@ namespace tordatec
 			string NombreArchivoEjecutable = PathEjecucion;
 			ProcessStartInfo process = new ProcessStartInfo();
 			process.FileName = NombreArchivoEjecutable;
-			// Only the step name is passed to the runner, so the extra arguments gathered in
-			// strParametros are not forwarded.
-			process.Arguments = ' '.ToString () + strPasoOriginal;
+			// The runner gets the step and its parameters, gathered in strParametros.
+			process.Arguments = ' '.ToString () + strParametros;
 			process.WindowStyle = ProcessWindowStyle.Normal;
 			process.UseShellExecute = true;
 			Process.Start(process);
