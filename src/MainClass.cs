@@ -23,7 +23,7 @@ namespace tordatec
 			}
 			if (pc == null){
 				Console.WriteLine ("No puedo ejecutar el proceso sin los parametros generales");
-				Main(null);
+				return ;
 			}
 			string strPasoOriginal = string.Empty;
 			string strParametros = string.Empty;
