@@ -36,7 +36,8 @@ namespace tordatec
 				strParametros = strParametros.Trim();
 			}else{
 				Console.WriteLine ("Que paso desea ejecutar?");
-				strParametros = strPasoOriginal = Console.ReadLine();
+				strPasoOriginal = Console.ReadLine();
+				strParametros = strPasoOriginal;
 			}
 			Thread.Sleep(2000);
 			Console.WriteLine ("Creamos ahora la lista de directorios...");
