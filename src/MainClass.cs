@@ -62,11 +62,10 @@ namespace tordatec
 			}
 			File.Copy(PathProceso, PathEjecucion);
 			Console.WriteLine ("Esta disponible para ser ejecutado...");
-			string NombreArchivoEjecutable = PathEjecucion;
 			ProcessStartInfo process = new ProcessStartInfo();
-			process.FileName = NombreArchivoEjecutable;
+			process.FileName = PathEjecucion;
 			// The runner gets the step and its parameters, gathered in strParametros.
-			process.Arguments = ' '.ToString () + strParametros;
+			process.Arguments = " " + strParametros;
 			process.WindowStyle = ProcessWindowStyle.Normal;
 			process.UseShellExecute = true;
 			Process.Start(process);
